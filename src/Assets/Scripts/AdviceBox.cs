@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AdviceBox : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		gameObject.SetActive(false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
