@@ -8,6 +8,9 @@ public static class Program {
 	public static void Main () {
 		Scene.Build();
 		Console.WriteLine("Commands: wait SECONDS, click NAME.");
+		// Unity plays the first frame before it takes any input
+		Scene.Play(Scene.FrameTime);
+		Show();
 		string line;
 		while ((line = Console.ReadLine()) != null) {
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
