@@ -14,15 +14,12 @@ public static class Program {
 		string line;
 		while ((line = Console.ReadLine()) != null) {
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			bool click = words.Length == 2 && words[0] == "click";
 			float seconds;
 			if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) && seconds >= 0)
 				Scene.Play(seconds);
-			else if (words.Length == 2 && words[0] == "click" && Scene.Find(words[1]) != null) {
-				Player.Click(Scene.Find(words[1]));
-				Scene.Play(0.2f);
-			}
-			else {
-				Console.WriteLine(words.Length == 2 && words[0] == "click" ? "No object is named " + words[1] + "." : "Can't read that: wait SECONDS or click NAME.");
+			else if (!click || !Scene.Click(words[1])) {
+				Console.WriteLine(click ? "No object is named " + words[1] + "." : "Can't read that: wait SECONDS or click NAME.");
 				continue;
 			}
 			Show();

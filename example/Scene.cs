@@ -80,6 +80,16 @@ public static class Scene {
 			Player.Frame(FrameTime);
 	}
 	
+	// clicks the object of that name, then plays 0.2 s so that what the click set going shows; false where no object has the name
+	public static bool Click (string name) {
+		GameObject target = Find(name);
+		if (target == null)
+			return false;
+		Player.Click(target);
+		Play(0.2f);
+		return true;
+	}
+	
 	public static GameObject Find (string name) {
 		return Player.Objects.Find(o => o.name == name);
 	}

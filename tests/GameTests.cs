@@ -28,11 +28,6 @@ public class GameTests {
 		return Scene.Find("Kid").transform.position.x;
 	}
 	
-	private static void Click (string name) {
-		Player.Click(Scene.Find(name));
-		Scene.Play(0.2f);
-	}
-	
 	private string Question () {
 		return Dictionary_of_responses.theQuestions[(int)state.questionState];
 	}
@@ -61,7 +56,7 @@ public class GameTests {
 	public void AnOptionShowsItsAnswerToTheQuestionRaisesItsBadgeAndShowsYup (int index, string option) {
 		Scene.Play(7);
 		Assert.False(Shows("YUP"));
-		Click(option);
+		Scene.Click(option);
 		List<string> answers = (List<string>)typeof(Dictionary_of_responses).GetField("q" + ((int)state.questionState + 1) + "_answers").GetValue(null);
 		Assert.Equal(answers[index], Text("PeekAnswer"));
 		int[] raised = new int[4];
@@ -73,8 +68,8 @@ public class GameTests {
 	[Fact]
 	public void YupSendsTheKidOutAndANewQuestionComes () {
 		Scene.Play(7);
-		Click("B");
-		Click("YUP");
+		Scene.Click("B");
+		Scene.Click("YUP");
 		Assert.False(Shows("YUP"));
 		Assert.Equal(string.Empty, Text("Question"));
 		float farthest = 0;
@@ -94,8 +89,8 @@ public class GameTests {
 		Scene.Play(7);
 		foreach (string option in new[] { "C", "A", "C", "A", "C", "A", "C" }) {
 			Assert.False(Shows("BlackBoard"));
-			Click(option);
-			Click("YUP");
+			Scene.Click(option);
+			Scene.Click("YUP");
 			Scene.Play(9);
 		}
 		Assert.True(Shows("BlackBoard"));
@@ -108,7 +103,7 @@ public class GameTests {
 		state.questionCounter = 7;
 		Scene.Play(0.2f);
 		Assert.True(Shows("Restart"));
-		Click("Restart");
+		Scene.Click("Restart");
 		Assert.False(Shows("BlackBoard"));
 		Assert.False(Shows("Restart"));
 		Assert.Equal(string.Empty, Text("IamThis"));
@@ -121,7 +116,7 @@ public class GameTests {
 	public void TheRespondButtonShowsTheParentDialogueAndPlaysItsSound () {
 		Scene.Play(0.2f);
 		Assert.False(Shows("ParentDialogueBackground"));
-		Click("RespondButton");
+		Scene.Click("RespondButton");
 		Assert.True(Shows("ParentDialogueBackground"));
 		Assert.True(Scene.Find("RespondButton").GetComponent<AudioSource>().isPlaying);
 	}
@@ -156,10 +151,10 @@ public class GameTests {
 	public void TheKidStaysAtTheMarkUntilTheAdviceIsSent () {
 		Scene.Play(7);
 		float mark = KidX();
-		Click("YUP");
+		Scene.Click("YUP");
 		Scene.Play(3);
 		Assert.Equal(mark, KidX());
-		Click("D");
+		Scene.Click("D");
 		Scene.Play(10);
 		Assert.Equal(mark, KidX());
 		Assert.Equal(0, state.questionCounter);
