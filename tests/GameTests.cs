@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -32,6 +35,16 @@ public class GameTests {
 		return Dictionary_of_responses.theQuestions[(int)state.questionState];
 	}
 	
+	// plays that long and counts how often the log says the throat clip played
+	private static int ThroatPlays (float seconds) {
+		TextWriter stderr = Console.Error;
+		StringWriter log = new StringWriter();
+		Console.SetError(log);
+		Scene.Play(seconds);
+		Console.SetError(stderr);
+		return Regex.Matches(log.ToString(), "StateManager plays throat").Count;
+	}
+	
 	private int[] Badges () {
 		return new[] { StateManager.bioBadge, StateManager.heartBadge, StateManager.jesterBadge, StateManager.honestBadge };
 	}
@@ -41,7 +54,7 @@ public class GameTests {
 		Scene.Play(1);
 		Assert.InRange(KidX(), 8, 24);
 		Assert.False(Shows("A"));
-		Scene.Play(6);
+		Assert.Equal(1, ThroatPlays(6));
 		Assert.True(KidX() < 8);
 		Assert.Equal(Question(), Text("Question"));
 		Assert.True(Scene.Find("StateManager").GetComponent<AudioSource>().isPlaying);
@@ -79,7 +92,7 @@ public class GameTests {
 		}
 		Assert.True(farthest > 25);
 		Assert.Equal(1, state.questionCounter);
-		Scene.Play(6);
+		Assert.Equal(1, ThroatPlays(6));
 		Assert.True(KidX() < 8);
 		Assert.Equal(Question(), Text("Question"));
 	}

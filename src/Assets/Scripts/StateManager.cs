@@ -56,6 +56,7 @@ public class StateManager : MonoBehaviour {
 	public bool questionOnTable;
 	
 	public bool responseOptionsDisplayed = false;
+	public bool audioPlayed = false;
 	
 	public bool guiCleared = false;
 	public bool submittedAdvice = false;
@@ -374,6 +375,7 @@ public class StateManager : MonoBehaviour {
 		kidscript.hitMark = false;
 		questionOnTable = false;
 		responseOptionsDisplayed = false;
+		audioPlayed = false;
 		submittedAdvice = false;
 		questionCounter ++;
 		print (questionCounter);	
@@ -389,7 +391,12 @@ public class StateManager : MonoBehaviour {
 	}
 	IEnumerator PlayAudio()
 	{
-		audio.Play();
+		// started on every frame until the responses show: play the clip once a question
+		if (audioPlayed == false)
+		{
+			audio.Play();
+			audioPlayed = true;
+		}
 		yield return new WaitForSeconds(0);
 	}
 	public static int findMax(int bio, int heart, int funny, int honest)
