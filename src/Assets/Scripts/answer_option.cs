@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class answer_option : MonoBehaviour {
@@ -14,8 +13,6 @@ public class answer_option : MonoBehaviour {
 	public StateManager statemanScript;
 	
 	private string gameObjectName;
-
-    static Dictionary<string, int> i;
 
 	
 	// Use this for initialization
