@@ -77,7 +77,7 @@ public class StateManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {	
 		blackBoard.SetActive(false);
-		questionState = RandomQuesiton();
+		questionState = RandomQuestion();
 		kidscript = kid.GetComponent<KidScript>();
 		parentDialogueBackground.SetActive(true);
 		kidDialogueBackground.SetActive(false);
@@ -86,7 +86,7 @@ public class StateManager : MonoBehaviour {
 		guiCleared = false;
 		YUP.SetActive(false);
 	}
-	public QuestionState RandomQuesiton()
+	public QuestionState RandomQuestion()
 	{
 
 		rolltheDie = UnityEngine.Random.Range(0,17);
@@ -163,7 +163,7 @@ public class StateManager : MonoBehaviour {
 					
 					if (guiCleared == true && kidscript.hitOutMark == true && kidscript.gotAnswer == true)
 					{
-						questionState = RandomQuesiton();
+						questionState = RandomQuestion();
 						StartCoroutine(NewQuestion());
 					}
 					
@@ -410,7 +410,7 @@ public class StateManager : MonoBehaviour {
 		questionCounter = 0;
 		restart.SetActive(false);
 		blackBoard.SetActive(false);
-		questionState = RandomQuesiton();
+		questionState = RandomQuestion();
 		StartCoroutine(ResetAllVariables());
 	}
 }
